@@ -51,8 +51,8 @@ public class ArcadeMode : MonoBehaviour
             letdo = true;
         }
 
-        // These statics survive scene loads, so every run resets them here. yourscore is not reset
-        // here; the replay and restart buttons clear it before reloading.
+        // These statics survive scene loads, so every run resets them here.
+        yourscore = 0;
         Shoot.playerchances = 10;
         MyGoalKeeprLevel.missionSuccess = false;
         Shoot.goolscored = 0;

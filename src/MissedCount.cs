@@ -6,7 +6,7 @@ public class MissedCount : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		ss = GetComponent<AudioSource>();
 	}
 	
 	// Update is called once per frame
@@ -17,8 +17,8 @@ public class MissedCount : MonoBehaviour {
 	protected	void OnCollisionEnter(Collision other){
 	}
 	/// <summary>
-	/// Plays the miss sound on every trigger entry; ss is static and must be assigned before any
-	/// collision.
+	/// Plays the miss sound on every trigger entry through the object's AudioSource, which Start
+	/// assigns to ss.
 	/// </summary>
 	private  void OnTriggerEnter(Collider other){
 		if(!Shoot.isgoal){

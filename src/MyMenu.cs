@@ -37,13 +37,12 @@ public class MyMenu : MonoBehaviour {
 
 
 	/// <summary>
-	/// Both handlers write the same PlayerPrefs values, so only AudioListener.pause and the icons
-	/// differ between them.
+	/// Despite the name this unmutes, and saves the same values as Start does for sound on.
 	/// </summary>
 	public void soundoff(){
 		AudioListener.pause = false;
-		PlayerPrefs.SetInt("SoundOn",0);
-		PlayerPrefs.SetInt("SoundOff",1);
+		PlayerPrefs.SetInt("SoundOn",1);
+		PlayerPrefs.SetInt("SoundOff",0);
 
 		s2.SetActive(true);
 

@@ -30,6 +30,7 @@ public class OnlyTimeAttack : MonoBehaviour {
 		PlayerPrefs.SetInt("s3",0);
 		Shoot.goolscored = 0;
 		MyShootCalculator.shootcount = 0;
+		yourscore = 0;
 		time = (int) timeLeft;
 		PlayerPrefs.SetInt("g1",0);
 		PlayerPrefs.SetInt("g2",0);
