@@ -96,7 +96,7 @@ public static class Program
 	/// <summary>Prints the scene, the last frame's IMGUI controls and the active objects.</summary>
 	static void Look()
 	{
-		Console.WriteLine("scene " + Engine.loaded + " " + Application.loadedLevelName);
+		Console.WriteLine("look: scene " + Engine.loaded + " " + Application.loadedLevelName);
 		foreach (var c in Engine.drawn)
 			Console.WriteLine($"{c.kind} {c.style?.name} \"{c.text}\" at {Fraction(c.rect.x, Screen.width)} {Fraction(c.rect.y, Screen.height)} size {Fraction(c.rect.width, Screen.width)} {Fraction(c.rect.height, Screen.height)}");
 		foreach (GameObject o in Engine.objects.Where(o => o.activeSelf))
@@ -108,6 +108,8 @@ public static class Program
 			if (button) line += button.interactable ? " button" : " button locked";
 			Animator animator = o.GetComponent<Animator>();
 			if (animator) line += string.Concat(animator.bools.Select(b => " " + b.Key + "=" + b.Value));
+			LineRenderer ring = o.GetComponent<LineRenderer>();
+			if (ring && ring.positionCount > 0) line += " line of " + ring.positionCount + " from " + ring.GetPosition(0) + " to " + ring.GetPosition(ring.positionCount - 1);
 			Console.WriteLine(line);
 		}
 	}
