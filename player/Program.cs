@@ -62,9 +62,9 @@ public static class Program
 				Engine.Frame();
 				break;
 			case "hit":
-				Collider ball = GameObject.Find("ball").GetComponent<Collider>();
 				GameObject[] targets = args.Select(GameObject.Find).ToArray();
 				if (targets.Contains(null)) throw new ArgumentException("no active object among " + rest);
+				Collider ball = GameObject.Find("ball").GetComponent<Collider>();
 				Engine.Frame(() => { foreach (GameObject target in targets) Engine.Send(target, "OnTriggerEnter", ball); });
 				break;
 			case "look": Look(); break;

@@ -75,7 +75,6 @@ namespace UnityEngine
 	{
 		public readonly SortedDictionary<string, bool> bools = new SortedDictionary<string, bool>();
 		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) => bools.TryGetValue(name, out bool value) && value;
 	}
 
 	public class LineRenderer : Component
@@ -114,7 +113,6 @@ namespace UnityEngine
 		public static readonly SortedDictionary<string, int> values = new SortedDictionary<string, int>(StringComparer.Ordinal);
 		public static int GetInt(string key) => values.TryGetValue(key, out int value) ? value : 0;
 		public static void SetInt(string key, int value) { values[key] = value; }
-		public static void DeleteAll() { values.Clear(); }
 	}
 
 	public static class Resources
