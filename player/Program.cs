@@ -14,7 +14,7 @@ public static class Program
 	public static void Main()
 	{
 		Scenes.Register();
-		Load("0");
+		Run("load", "0", null);
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
 		{
@@ -74,15 +74,16 @@ public static class Program
 				break;
 			default: throw new ArgumentException("unknown command");
 		}
+		// Whoever asked for a scene, its first frame runs before the next command.
+		while (Engine.loadedAt == Engine.frame) Engine.Frame();
 	}
 
-	/// <summary>Asks for the scene by index or name; it loads at the end of one frame and the next runs it.</summary>
+	/// <summary>Asks for the scene by index or name; it loads at the end of one frame.</summary>
 	static void Load(string scene)
 	{
 		if (int.TryParse(scene, out int index) && index >= 0 && index < Engine.scenes.Count) Engine.Load(index);
 		else if (Engine.scenes.Any(s => s.name == scene)) Engine.Load(scene);
 		else throw new ArgumentException("no scene " + scene);
-		Engine.Frame();
 		Engine.Frame();
 	}
 

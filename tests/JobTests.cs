@@ -49,7 +49,7 @@ public class JobTests
 		Assert.Contains("object loading", Host.Looks(output)[0]);
 		Assert.DoesNotContain("countryselect", Host.Looks(output)[1]);
 		Assert.Contains("ad: HideNativeBanner loading\nscene 3 countryselect\n", output);
-		Assert.EndsWith("scene 0 menu\n", output);
+		Assert.EndsWith("scene 0 menu\nad: ShowInterstitial\n", output);
 	}
 
 	[Fact]
@@ -60,7 +60,7 @@ public class JobTests
 		string[] looks = Host.Looks(output);
 		Assert.Contains("Label 45 \"\"", looks[0]);
 		Assert.Contains("Label 82 \"Belgium\"", looks[0]);
-		Assert.Contains("scene 4 1.Shoot\npref Level 1\n", output);
+		Assert.Contains("scene 4 1.Shoot\nsound typing\npref Level 1\n", output);
 		Assert.Contains("pref TargetScore 150\npref ar 0\npref country 3\npref f_value 45\n", output);
 		Assert.Contains("Label 82 \"Belgium\"", looks[1]);
 		Assert.EndsWith("scene 2 ModeScene\n", output);
@@ -187,7 +187,7 @@ public class JobTests
 		Assert.Contains("Label 86 \"Goal Keeper Resistence is Normal\"", looks[0]);
 		Assert.Contains("Label 86 \"Goal Keeper Resistence is Medium\"", looks[1]);
 		Assert.Contains("Label 86 \"Goal Keeper Resistence is full\"", looks[2]);
-		Assert.EndsWith("scene 0 menu\n", output);
+		Assert.EndsWith("scene 0 menu\nad: ShowInterstitial\n", output);
 	}
 
 	[Fact]

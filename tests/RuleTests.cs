@@ -96,7 +96,7 @@ public class RuleTests
 		Assert.Contains("Box 19", looks[1]);
 		Assert.DoesNotContain("Box 19", looks[2]);
 		Assert.Contains("scene 4 1.Shoot\n", output.Split("look: ")[1]);
-		Assert.EndsWith("scene 0 menu\n", output);
+		Assert.EndsWith("scene 0 menu\nad: ShowInterstitial\n", output);
 	}
 
 	[Fact]

@@ -24,6 +24,8 @@ namespace UnityEngine
 		/// <summary>The IMGUI click of this frame, in pixels from the top left; the first button under it takes it.</summary>
 		public static Vector3? click;
 		public static int loaded = -1, frame;
+		/// <summary>The frame count when the last scene loaded: equal to frame when the frame just run loaded one.</summary>
+		public static int loadedAt = -1;
 		static int next = -1;
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, int resume)> routines = new List<(MonoBehaviour owner, IEnumerator routine, int resume)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -56,6 +58,7 @@ namespace UnityEngine
 			objects.Clear();
 			routines.Clear();
 			loaded = next;
+			loadedAt = frame;
 			next = -1;
 			Console.WriteLine("scene " + loaded + " " + scenes[loaded].name);
 			scenes[loaded].build();
