@@ -9,6 +9,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 	public GUISkin skin;
 	int count;
 	public float timeLeft = 5.0f;
+	float noticeTime;
 	public GameObject s2;
 	int countergame;
 	int playerscore;
@@ -22,6 +23,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		time = (int) timeLeft;
+		noticeTime = timeLeft;
 		if(Application.loadedLevelName == "1.Shoot"){
 			playerscore = PlayerPrefs.GetInt("PScore");
 			
@@ -78,8 +80,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		else if(playerscore >=3000 && playerscore <= 5000){
 			GoalKeeperLevel.share.setLevel(1);
 			if(PlayerPrefs.GetInt("g1")!=1){
-				// The countdown is shared across bands; once it reaches 0 in one band, later bands
-				// skip straight to the else branch.
+				// The countdown is shared across bands; it restarts when a band's notice ends, so
+				// the next band shows it for as long.
 				if (time > 0) {
 					timeLeft -= Time.deltaTime;
 					time = (int)timeLeft;
@@ -102,6 +104,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					// each frame.
 					if(temp2<1){
 						PlayerPrefs.SetInt("g1",1);
+						timeLeft = noticeTime;
+						time = (int)timeLeft;
 						s2.SetActive(false);
 						temp2++;
 					}
@@ -131,6 +135,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 				else{
 					if(temp2<1){
 						PlayerPrefs.SetInt("g2",1);
+						timeLeft = noticeTime;
+						time = (int)timeLeft;
 						s2.SetActive(false);
 						temp2++;
 					}
@@ -163,6 +169,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 				else{
 					if(temp2<1){
 						PlayerPrefs.SetInt("g3",1);
+						timeLeft = noticeTime;
+						time = (int)timeLeft;
 						s2.SetActive(false);
 						temp2++;
 					}
@@ -189,6 +197,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 				else{
 					if(temp2<1){
 						PlayerPrefs.SetInt("g4",1);
+						timeLeft = noticeTime;
+						time = (int)timeLeft;
 						s2.SetActive(false);
 						temp2++;
 					}
@@ -215,6 +225,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 				else{
 					if(temp2<1){
 						PlayerPrefs.SetInt("g5",1);
+						timeLeft = noticeTime;
+						time = (int)timeLeft;
 						s2.SetActive(false);
 						temp2++;
 					}

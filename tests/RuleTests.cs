@@ -72,16 +72,17 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void ScoreBandNotice_ShowsOnceForFiveSeconds()
+	public void ScoreBandNotice_ShowsOnceABandForFiveSeconds()
 	{
 		string output = Host.Play("pref ar 1", "load 1.Shoot arcade", "hit" + Host.Repeat(34, " target90").Replace("\n", ""), "wait 0.1", "look",
-			"wait 5", "look", "prefs", "wait 2", "look");
+			"wait 5", "look", "prefs", "wait 2", "look", "hit" + Host.Repeat(23, " target90").Replace("\n", ""), "wait 0.1", "look");
 		string[] looks = Host.Looks(output);
 		Assert.Contains("object notice", looks[0]);
 		Assert.DoesNotContain("notice", looks[1]);
 		Assert.Contains("pref g1 1\n", output);
 		Assert.Contains("pref gklevel 1\n", output);
 		Assert.DoesNotContain("notice", looks[2]);
+		Assert.Contains("object notice", looks[3]);
 	}
 
 	[Fact]
