@@ -202,8 +202,9 @@ public class TimeAttackMode : MonoBehaviour
 			}     
         }
 		
-        // The fail screen needs time at 0 and no pause, so a pause left open at time-out hides it.
-        if (time<=0  && level_failed && !level_cleared && !MyGoalKeeprLevel.missionSuccess && !pause)
+        // The fail screen needs time at 0; like the cleared screen it stays up over a pause, whose
+        // menu is not drawn once the round is over.
+        if (time<=0  && level_failed && !level_cleared && !MyGoalKeeprLevel.missionSuccess)
         {
 			GUI.Box(new Rect(0, 0, Screen.width, Screen.height), "", skin.customStyles[4]);
         

@@ -88,15 +88,16 @@ public class RuleTests
 	[Fact]
 	public void FailedChallenge_ShowsItsPanel_RetriesAtTheSameScore_AndThePauseMenuResumesOrLeaves()
 	{
-		string output = Host.Play("pref TargetScore 150", "pref s 1", "load 1.Shoot", "hit target50", "wait 25", "look",
+		string output = Host.Play("pref TargetScore 150", "pref s 1", "load 1.Shoot", "hit target50", "wait 25", "look", "key Escape", "look",
 			"click 0.6 0.75", "wait 0.02", "key Escape", "look", "click 0.5 0.42", "wait 0.02", "look", "key Escape", "click 0.5 0.67");
 		string[] looks = Host.Looks(output);
 		Assert.Contains("Box 90", looks[0]);
 		Assert.Contains("Label 15 \" 150\" at 0.55 0.33 size 0.25 0.13\nLabel 15 \" 50\"", looks[0]);
-		Assert.Contains("Label 9 \"0\"", looks[1]);
-		Assert.Contains("Box 19", looks[1]);
-		Assert.DoesNotContain("Box 19", looks[2]);
-		Assert.Contains("scene 4 1.Shoot\n", output.Split("look: ")[1]);
+		Assert.Contains("Box 90", looks[1]);
+		Assert.Contains("Label 9 \"0\"", looks[2]);
+		Assert.Contains("Box 19", looks[2]);
+		Assert.DoesNotContain("Box 19", looks[3]);
+		Assert.Contains("scene 4 1.Shoot\n", output.Split("look: ")[2]);
 		Assert.EndsWith("scene 0 menu\nad: ShowInterstitial\n", output);
 	}
 
