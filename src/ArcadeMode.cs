@@ -27,8 +27,6 @@ public class ArcadeMode : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        PlayerPrefs.SetInt("s1", 0);
-        print("s1 set zero");
         PlayerPrefs.SetInt("g1", 0);
         PlayerPrefs.SetInt("g2", 0);
         PlayerPrefs.SetInt("g3", 0);
