@@ -90,12 +90,7 @@ public class ArcadeMode : MonoBehaviour
             // score becomes the high score.
             if (yourscore > high)
             {
-                int tempHigh = 0;
-                if( tempHigh < 1)
-                {
-                    PlayerPrefs.SetInt("high", yourscore);
-                    tempHigh++;
-                }               
+                PlayerPrefs.SetInt("high", yourscore);
             }
             // count limits this to once per game. Casting truncates: 2 goals from 3 shots gives
             // 66.67, shown as "66%".

@@ -47,8 +47,6 @@ public class GameMode : MonoBehaviour {
 			PlayerPrefs.SetInt("timergame",1);
 			PlayerPrefs.SetInt("dontmiss",1);
 		}
-		int temp  = PlayerPrefs.GetInt("TargetScore");
-		int leveli  = PlayerPrefs.GetInt("Level");
 	}
 	public GameObject loading;
 	public void Chanellenge(){

@@ -87,15 +87,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					time = (int)timeLeft;
 				}
 				
-				// s is a fresh local each frame, so temp2 is reset to 0 every frame here.
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
-				else{
-					print(s);
-				}
+				// temp2 is reset to 0 every frame here.
+				temp2=0;
 				if(time>0){
 					s2.SetActive(true);
 				}
@@ -114,14 +107,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		}
 		else if(playerscore >= 5000 && playerscore<=7000){
 			if(PlayerPrefs.GetInt("g1")==1){
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
-				else{
-					print(s);
-				}
+				temp2=0;
 			}
 			GoalKeeperLevel.share.setLevel(2);
 			if(PlayerPrefs.GetInt("g2")!=1){
@@ -151,11 +137,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		}
 		else if(playerscore >= 7000 && playerscore<=10000){
 			if(PlayerPrefs.GetInt("g2")==1){
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
+				temp2=0;
 			}
 			GoalKeeperLevel.share.setLevel(3);
 			if(PlayerPrefs.GetInt("g3")!=1){
@@ -179,11 +161,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		}
 		else if(playerscore >= 10000 && playerscore<=14000){
 			if(PlayerPrefs.GetInt("g3")==1){
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
+				temp2=0;
 			}
 			GoalKeeperLevel.share.setLevel(4);
 			if(PlayerPrefs.GetInt("g4")!=1){
@@ -207,11 +185,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		}
 		else if(playerscore >= 14000 && playerscore<=16000){
 			if(PlayerPrefs.GetInt("g4")==1){
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
+				temp2=0;
 			}
 			GoalKeeperLevel.share.setLevel(5);
 			if(PlayerPrefs.GetInt("g5")!=1){
@@ -235,11 +209,7 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		}
 		else{
 			if(PlayerPrefs.GetInt("g5")==1){
-				int s = 0;
-				if(s<1){
-					temp2=0;
-					s++;
-				}
+				temp2=0;
 			}
 			if(PlayerPrefs.GetInt("g6")!=1){
 				if (time > 0) {

@@ -60,7 +60,7 @@ public class OnlyTimeAttack : MonoBehaviour {
 		// Accuracy is computed once at game end; e.g. 7 goals from 10 shots gives "70%", and 0
 		// shots gives "0%" instead of dividing by zero.
 		if(GameEnd && count<1){
-			pers = MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/(float)MyShootCalculator.shootcount*100f : 0f;
+			pers = MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100f : 0f;
 			ss = ((int)pers).ToString()+"%";
 			count ++;
 		}

@@ -95,12 +95,7 @@ public class TimeAttackMode : MonoBehaviour
 			{
 				if (yourscore>= targetscore)
 				{
-					int temp=0;
-					if(temp<1)
-					{
-						PlayerPrefs.SetInt("PScore", yourscore);
-						temp++;
-					}					
+					PlayerPrefs.SetInt("PScore", yourscore);
 					level_cleared = true;
 					level_failed = false;		
 				}
