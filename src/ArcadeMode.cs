@@ -144,7 +144,7 @@ public class ArcadeMode : MonoBehaviour
         {
 
             // Reset on every GUI event while the end panel is up.
-            MyGoalKeeprLevel.temp2 = 0;
+            MyGoalKeeprLevel.noticeDone = 0;
 
 
             GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, skin.customStyles[4]);
@@ -159,13 +159,13 @@ public class ArcadeMode : MonoBehaviour
             
             if (GUI.Button(new Rect(Screen.width * 0.27f, Screen.height * 0.83f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles[29]))
             {
-                MyGoalKeeprLevel.temp2 = 0;
+                MyGoalKeeprLevel.noticeDone = 0;
                 letdo = false;
                 SceneManager.LoadScene(0);
             }
             if (GUI.Button(new Rect(Screen.width * 0.5f, Screen.height * 0.83f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles[30]))
             {
-                MyGoalKeeprLevel.temp2 = 0;
+                MyGoalKeeprLevel.noticeDone = 0;
                 letdo = false;
                 Shoot.playerchances = 10;
                 PlayerPrefs.SetInt("ar", 1);

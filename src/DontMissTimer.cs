@@ -106,7 +106,7 @@ public class DontMissTimer : MonoBehaviour
         // The end panel is skipped while missionSuccess is true.
         if (GameEnd==true && MyGoalKeeprLevel.missionSuccess==false)
         {
-            MyGoalKeeprLevel.temp2 = 0;
+            MyGoalKeeprLevel.noticeDone = 0;
 
             // OnGUI runs several times per frame; the comparison means only a beaten score is
             // written. The key is separate from arcade's "high".
@@ -124,7 +124,7 @@ public class DontMissTimer : MonoBehaviour
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.68f, Screen.width * 0.2f, Screen.height * 0.09f), " " + PlayerPrefs.GetInt("highDont"), skin.customStyles[15]);
             if (GUI.Button(new Rect(Screen.width * 0.25f, Screen.height * 0.83f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles[29]))
             {
-                MyGoalKeeprLevel.temp2 = 0;
+                MyGoalKeeprLevel.noticeDone = 0;
                 letdo = false;
                 GameEnd = false;
                 MyShootCalculator.shootcount = 0;
@@ -133,7 +133,7 @@ public class DontMissTimer : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width * 0.55f, Screen.height * 0.83f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles[30]))
             {
                 letdo = false;
-                MyGoalKeeprLevel.temp2 = 0;
+                MyGoalKeeprLevel.noticeDone = 0;
                 GameEnd = false;
                 yourscore = 0;
                 Shoot.goolscored = 0;

@@ -15,8 +15,8 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 	int playerscore;
 	bool callOnce;
 	public static int temp1;
-	public static int temp2;
-	public static bool countr = false;
+	public static int noticeDone;
+	public static bool timeManaged = false;
 	public static bool missionSuccess;
 	int time;
 	int counter;
@@ -27,30 +27,30 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 		if(Application.loadedLevelName == "1.Shoot"){
 			playerscore = PlayerPrefs.GetInt("PScore");
 			
-			// Only the first branch can run: any score above 5000 is also above 3000, so temp2 is
+			// Only the first branch can run: any score above 5000 is also above 3000, so noticeDone is
 			// 1 for all scores over 3000.
 			if(playerscore>3000){
-				temp2 =1;
+				noticeDone =1;
 			}
 			else if(playerscore>5000){
-				temp2 =2;
+				noticeDone =2;
 			}
 			
 			else if(playerscore>7000){
-				temp2 =3;
+				noticeDone =3;
 			}
 			else if(playerscore>10000){
-				temp2 =4;
+				noticeDone =4;
 			}
 			else if(playerscore>14000){
-				temp2 =5;
+				noticeDone =5;
 			}
 			else if(playerscore>16000){
-				temp2 =6;
+				noticeDone =6;
 			}
 		}
 		else{
-			temp2 =0;
+			noticeDone =0;
 		}
 		
 		s2.SetActive(false);
@@ -87,27 +87,27 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					time = (int)timeLeft;
 				}
 				
-				// temp2 is reset to 0 every frame here.
-				temp2=0;
+				// noticeDone is reset to 0 every frame here.
+				noticeDone=0;
 				if(time>0){
 					s2.SetActive(true);
 				}
 				else{
-					// temp2 guards the once-only save; with the reset above it stays below 1 on
+					// noticeDone guards the once-only save; with the reset above it stays below 1 on
 					// each frame.
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g1",1);
 						timeLeft = noticeTime;
 						time = (int)timeLeft;
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}
 		}
 		else if(playerscore >= 5000 && playerscore<=7000){
 			if(PlayerPrefs.GetInt("g1")==1){
-				temp2=0;
+				noticeDone=0;
 			}
 			GoalKeeperLevel.share.setLevel(2);
 			if(PlayerPrefs.GetInt("g2")!=1){
@@ -119,25 +119,25 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					s2.SetActive(true);
 				}
 				else{
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g2",1);
 						timeLeft = noticeTime;
 						time = (int)timeLeft;
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}
-			if(PlayerPrefs.GetInt("g2")==1 && temp2<1){
+			if(PlayerPrefs.GetInt("g2")==1 && noticeDone<1){
 				s2.SetActive(false);
-				temp2++;
+				noticeDone++;
 			}
 			
-			print(PlayerPrefs.GetInt("g2")+"second"+temp2);
+			print(PlayerPrefs.GetInt("g2")+"second"+noticeDone);
 		}
 		else if(playerscore >= 7000 && playerscore<=10000){
 			if(PlayerPrefs.GetInt("g2")==1){
-				temp2=0;
+				noticeDone=0;
 			}
 			GoalKeeperLevel.share.setLevel(3);
 			if(PlayerPrefs.GetInt("g3")!=1){
@@ -149,19 +149,19 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					s2.SetActive(true);
 				}
 				else{
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g3",1);
 						timeLeft = noticeTime;
 						time = (int)timeLeft;
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}
 		}
 		else if(playerscore >= 10000 && playerscore<=14000){
 			if(PlayerPrefs.GetInt("g3")==1){
-				temp2=0;
+				noticeDone=0;
 			}
 			GoalKeeperLevel.share.setLevel(4);
 			if(PlayerPrefs.GetInt("g4")!=1){
@@ -173,19 +173,19 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					s2.SetActive(true);
 				}
 				else{
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g4",1);
 						timeLeft = noticeTime;
 						time = (int)timeLeft;
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}
 		}
 		else if(playerscore >= 14000 && playerscore<=16000){
 			if(PlayerPrefs.GetInt("g4")==1){
-				temp2=0;
+				noticeDone=0;
 			}
 			GoalKeeperLevel.share.setLevel(5);
 			if(PlayerPrefs.GetInt("g5")!=1){
@@ -197,19 +197,19 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					s2.SetActive(true);
 				}
 				else{
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g5",1);
 						timeLeft = noticeTime;
 						time = (int)timeLeft;
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}
 		}
 		else{
 			if(PlayerPrefs.GetInt("g5")==1){
-				temp2=0;
+				noticeDone=0;
 			}
 			if(PlayerPrefs.GetInt("g6")!=1){
 				if (time > 0) {
@@ -220,10 +220,10 @@ public class MyGoalKeeprLevel : MonoBehaviour {
 					s2.SetActive(true);
 				}
 				else{
-					if(temp2<1){
+					if(noticeDone<1){
 						PlayerPrefs.SetInt("g6",1);
 						s2.SetActive(false);
-						temp2++;
+						noticeDone++;
 					}
 				}
 			}

@@ -87,7 +87,7 @@ public class OnlyTimeAttack : MonoBehaviour {
 		}
 		// The high score is checked during OnGUI, so it is saved as soon as the panel first draws.
 		if(GameEnd){
-			MyGoalKeeprLevel.temp2 =0;
+			MyGoalKeeprLevel.noticeDone =0;
 			if(PlayerPrefs.GetInt("highTime")<yourscore){
 				PlayerPrefs.SetInt("highTime",yourscore);
 			}
@@ -101,14 +101,14 @@ public class OnlyTimeAttack : MonoBehaviour {
 			
 			
 			if(GUI.Button(new Rect(Screen.width*0.5f,Screen.height*0.83f,Screen.width* 0.2f,Screen.height*0.12f),"",skin.customStyles[29])){
-				MyGoalKeeprLevel.temp2 =0;
+				MyGoalKeeprLevel.noticeDone =0;
 				MyShootCalculator.shootcount =0;
 				Application.LoadLevel(0);
 			}
 			// Statics outlive scene loads, so score and counters are zeroed by hand before
 			// restarting.
 			if(GUI.Button(new Rect(Screen.width*0.25f,Screen.height*0.83f,Screen.width* 0.2f,Screen.height*0.12f),"",skin.customStyles[30])){
-				MyGoalKeeprLevel.temp2 =0;
+				MyGoalKeeprLevel.noticeDone =0;
 				Shoot.goolscored = 0;
 				MyShootCalculator.shootcount =0;
 				yourscore = 0;

@@ -60,7 +60,7 @@ public class TimeAttackMode : MonoBehaviour
 	{
 	    GameEnd = false;	
 		time=(int)timeLeft;	
-		if(MyGoalKeeprLevel.countr)
+		if(MyGoalKeeprLevel.timeManaged)
 		{
 			time=(int)timeLeft;
 		}
@@ -175,7 +175,7 @@ public class TimeAttackMode : MonoBehaviour
                 int level = PlayerPrefs.GetInt("Level");
                 PlayerPrefs.SetInt("Level", level + 1);
 				GameEnd=false;
-				MyGoalKeeprLevel.temp2 = 0;
+				MyGoalKeeprLevel.noticeDone = 0;
 				PlayerPrefs.SetInt("PScore",yourscore);
 				calculateScore();
 				Application.LoadLevel(0);
@@ -184,7 +184,7 @@ public class TimeAttackMode : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width * 0.55f, Screen.height * 0.71f, Screen.width * 0.25f, Screen.height * 0.13f), "", skin.customStyles[11]))
 			{
 				letdo=false;
-		        MyGoalKeeprLevel.temp2 = 0;
+		        MyGoalKeeprLevel.noticeDone = 0;
 
 				PlayerPrefs.SetInt("PScore",yourscore);
 				calculateScore();
@@ -330,7 +330,7 @@ public class TimeAttackMode : MonoBehaviour
     /// </summary>
     public static void timemanage()
     {
-		MyGoalKeeprLevel.countr = true;
+		MyGoalKeeprLevel.timeManaged = true;
 		int temp = PlayerPrefs.GetInt("PScore");
 		if(temp <= 3000)
 		{
