@@ -16,13 +16,13 @@ public class ArcadeMode : MonoBehaviour
     public static bool isEnd;
 
     bool unityplay;
-    float pers;
+    float percent;
     /// <summary>
     /// Static so it survives scene loads and DisableObject can clear it; false means the hint is
     /// dismissed and the HUD is drawn.
     /// </summary>
     public static bool letdo = true;
-    GameObject s1;
+    GameObject hint;
 
     // Use this for initialization
     void Start()
@@ -39,8 +39,8 @@ public class ArcadeMode : MonoBehaviour
             print(PlayerPrefs.GetInt("incindition"));
             // FindGameObjectWithTag returns null when no active object carries tag p1, and
             // SetActive would then throw.
-            s1 = GameObject.FindGameObjectWithTag("p1");
-            s1.SetActive(false);
+            hint = GameObject.FindGameObjectWithTag("p1");
+            hint.SetActive(false);
             letdo = false;
         }
         else
@@ -96,8 +96,8 @@ public class ArcadeMode : MonoBehaviour
             // 66.67, shown as "66%".
             if (count < 1)
             {
-                pers = Shoot.goolscored / (float)MyShootCalculator.shootcount * 100;
-                ss = ((int)pers + "%");                
+                percent = Shoot.goolscored / (float)MyShootCalculator.shootcount * 100;
+                accuracy = ((int)percent + "%");                
                 count++;
             }
         }
@@ -109,20 +109,20 @@ public class ArcadeMode : MonoBehaviour
         }
 
         
-        // m is an instance field, so the ad is requested once per loaded scene and a reload starts
+        // adCount is an instance field, so the ad is requested once per loaded scene and a reload starts
         // at 0 again.
-        if(isEnd && m<1)
+        if(isEnd && adCount<1)
         {
             ADManager.GameplayAd();
-            m++;
+            adCount++;
         }
     
     }
     /// <summary>
     /// Accuracy text, null until the game ends.
     /// </summary>
-    string ss;
-    int m;
+    string accuracy;
+    int adCount;
     void OnGUI()
     {
        
@@ -152,7 +152,7 @@ public class ArcadeMode : MonoBehaviour
 
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.28f, Screen.width * 0.2f, Screen.height * 0.1f), "  " + MyShootCalculator.shootcount, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.37f, Screen.width * 0.2f, Screen.height * 0.1f), "  " + Shoot.goolscored, skin.customStyles[15]);
-            GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.47f, Screen.width * 0.2f, Screen.height * 0.1f), ss, skin.customStyles[15]);
+            GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.47f, Screen.width * 0.2f, Screen.height * 0.1f), accuracy, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.57f, Screen.width * 0.2f, Screen.height * 0.1f), " " + yourscore, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.68f, Screen.width * 0.2f, Screen.height * 0.1f), " " + PlayerPrefs.GetInt("high"), skin.customStyles[15]);
 

@@ -20,9 +20,9 @@ public class DontMissTimer : MonoBehaviour
     private bool level_failed;
     int y;
     bool unityplay;
-    float pers;
+    float percent;
     public static bool letdo=true ;
-    GameObject s1;
+    GameObject hint;
 
     // Use this for initialization
     void Start()
@@ -39,8 +39,8 @@ public class DontMissTimer : MonoBehaviour
         if (PlayerPrefs.GetInt("s2") == 1)
         {
             // Returns null when no active object carries tag p1, and SetActive would then throw.
-            s1 = GameObject.FindGameObjectWithTag("p1");
-            s1.SetActive(false);
+            hint = GameObject.FindGameObjectWithTag("p1");
+            hint.SetActive(false);
             letdo = false;
         }
         else
@@ -68,8 +68,8 @@ public class DontMissTimer : MonoBehaviour
             // count limits this to once per game: 9 goals from 12 shots gives 75, shown as "75%".
             if (count < 1)
             {
-                pers = Shoot.goolscored / (float)MyShootCalculator.shootcount * 100;
-                ss = ((int)pers + "%");
+                percent = Shoot.goolscored / (float)MyShootCalculator.shootcount * 100;
+                accuracy = ((int)percent + "%");
                 count++;
             }
         }
@@ -82,16 +82,16 @@ public class DontMissTimer : MonoBehaviour
 
 
 
-        // m is per scene instance, so one ad per played game.
-        if (GameEnd && m < 1)
+        // adCount is per scene instance, so one ad per played game.
+        if (GameEnd && adCount < 1)
         {
             ADManager.GameplayAd();
-            m++;
+            adCount++;
         }
 
     }
-    string ss;
-    int m;
+    string accuracy;
+    int adCount;
     void OnGUI()
     {
         // Score-only HUD, drawn once the hint is dismissed.
@@ -119,7 +119,7 @@ public class DontMissTimer : MonoBehaviour
 
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.28f, Screen.width * 0.2f, Screen.height * 0.09f), "  " + MyShootCalculator.shootcount, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.37f, Screen.width * 0.2f, Screen.height * 0.09f), "  " + Shoot.goolscored, skin.customStyles[15]);
-            GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.47f, Screen.width * 0.2f, Screen.height * 0.09f), ss, skin.customStyles[15]);
+            GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.47f, Screen.width * 0.2f, Screen.height * 0.09f), accuracy, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.57f, Screen.width * 0.2f, Screen.height * 0.09f), " " + yourscore, skin.customStyles[15]);
             GUI.Label(new Rect(Screen.width * 0.45f, Screen.height * 0.68f, Screen.width * 0.2f, Screen.height * 0.09f), " " + PlayerPrefs.GetInt("highDont"), skin.customStyles[15]);
             if (GUI.Button(new Rect(Screen.width * 0.25f, Screen.height * 0.83f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles[29]))

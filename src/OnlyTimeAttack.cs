@@ -19,10 +19,10 @@ public class OnlyTimeAttack : MonoBehaviour {
 	bool pause;
 	public static bool letdo;
 	int count;
-	float pers;
+	float percent;
 	bool unityplay ;
-	string ss;
-	int m;
+	string accuracy;
+	int adCount;
 	// Use this for initialization
 	void Start () {
 		// Clears the g1 to g6 flags so the goalkeeper-level notices show again each timed round.
@@ -60,8 +60,8 @@ public class OnlyTimeAttack : MonoBehaviour {
 		// Accuracy is computed once at game end; e.g. 7 goals from 10 shots gives "70%", and 0
 		// shots gives "0%" instead of dividing by zero.
 		if(GameEnd && count<1){
-			pers = MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100f : 0f;
-			ss = ((int)pers).ToString()+"%";
+			percent = MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100f : 0f;
+			accuracy = ((int)percent).ToString()+"%";
 			count ++;
 		}
 		// Above 12000 points the wall is switched on, making play harder for the rest of the
@@ -69,9 +69,9 @@ public class OnlyTimeAttack : MonoBehaviour {
 		if(yourscore>12000){
 			DemoShoot.iswall = true;
 		}
-		if(GameEnd && m<1){
+		if(GameEnd && adCount<1){
 			ADManager.GameplayAd();
-			m++;
+			adCount++;
 		}
 	}
 	void OnGUI(){
@@ -95,7 +95,7 @@ public class OnlyTimeAttack : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width * 0.1f,Screen.height*0.1f,Screen.width*0.8f,Screen.height*0.8f),"",skin.customStyles[27]);
 			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.28f,Screen.width* 0.2f,Screen.height* 0.09f),"  "+MyShootCalculator.shootcount,skin.customStyles[15]);
 			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.37f,Screen.width* 0.2f,Screen.height* 0.09f),"  "+Shoot.goolscored,skin.customStyles[15]);
-			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.47f,Screen.width* 0.2f,Screen.height* 0.09f),""+ss,skin.customStyles[15]);
+			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.47f,Screen.width* 0.2f,Screen.height* 0.09f),""+accuracy,skin.customStyles[15]);
 			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.57f,Screen.width* 0.2f,Screen.height* 0.09f)," "+yourscore,skin.customStyles[15]);
 			GUI.Label(new Rect(Screen.width* 0.45f, Screen.height* 0.68f,Screen.width* 0.2f,Screen.height* 0.09f)," "+PlayerPrefs.GetInt("highTime"),skin.customStyles[15]);
 			

@@ -22,8 +22,8 @@ public class TimeAttackMode : MonoBehaviour
 	public static bool level_cleared;
 	public static bool level_failed;
 	int y;
-	int m=0;
-	GameObject s1;
+	int adCount=0;
+	GameObject hint;
 	GameObject s2;
 	bool pause=false;
 	/// <summary>
@@ -38,8 +38,8 @@ public class TimeAttackMode : MonoBehaviour
 		level_failed = false;
 		if(PlayerPrefs.GetInt("s")==1)
         {
-			s1=GameObject.FindGameObjectWithTag("p1");
-			s1.SetActive(false);
+			hint=GameObject.FindGameObjectWithTag("p1");
+			hint.SetActive(false);
 			letdo=false;
 		}
 		else
@@ -122,17 +122,17 @@ public class TimeAttackMode : MonoBehaviour
         {
             DemoShoot.iswall = true;
         }
-         // m allows one ad per scene load, even though the cleared/failed flags stay set on later
+         // adCount allows one ad per scene load, even though the cleared/failed flags stay set on later
          // frames.
-         if (level_cleared && m<1)
+         if (level_cleared && adCount<1)
 		{
 			ADManager.GameplayAd();
-			m++;
+			adCount++;
 		}
-		if(level_failed  && m<1)
+		if(level_failed  && adCount<1)
 		{
 			ADManager.GameplayAd();
-			m++;
+			adCount++;
 		}
     }
     void OnGUI()
