@@ -21,7 +21,7 @@ public class TimeAttackMode : MonoBehaviour
 	public static float timeLeft = 30;
 	public static bool level_cleared;
 	public static bool level_failed;
-	int y;
+	int newTarget;
 	int adCount=0;
 	GameObject hint;
 	GameObject s2;
@@ -288,41 +288,41 @@ public class TimeAttackMode : MonoBehaviour
 		{
 			if(targetScore%3==0)
 			{
-				y=pScore+ 300;
+				newTarget=pScore+ 300;
 			}
 			else if(targetScore%5==0)
 			{
 				// Some branches also change the static timeLeft, which a later timemanage call
 				// replaces.
 				timeLeft=30;
-				y=pScore + 500;
+				newTarget=pScore + 500;
 			}
 			else if(targetScore%5==0)
 			{
 				timeLeft=40;
-				y=pScore + 800;
+				newTarget=pScore + 800;
 			}
 			else
 			{
 				timeLeft=50;
-				y=targetScore + 1000;
+				newTarget=targetScore + 1000;
 			}
 		}
 		else if(targetScore==2)
 		{
 			print("in condition 1"+5);
-			y = targetScore + 200;
+			newTarget = targetScore + 200;
 		}
 		else if(targetScore==1)
 		{
 			print("in condition 1"+6);
-			y = targetScore + 150;
+			newTarget = targetScore + 150;
 		}
 		else
 		{
-			y =  150;
+			newTarget =  150;
 		}
-        PlayerPrefs.SetInt("TargetScore",y);
+        PlayerPrefs.SetInt("TargetScore",newTarget);
     }
     /// <summary>
     /// Sets the round length from the saved score in steps: at most 3000 gives 25 s, then more time
@@ -331,43 +331,43 @@ public class TimeAttackMode : MonoBehaviour
     public static void timemanage()
     {
 		MyGoalKeeprLevel.timeManaged = true;
-		int temp = PlayerPrefs.GetInt("PScore");
-		if(temp <= 3000)
+		int score = PlayerPrefs.GetInt("PScore");
+		if(score <= 3000)
 		{
 			timeLeft = 25;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 3000 && temp <= 5000)
+		else if(score >= 3000 && score <= 5000)
 		{
 			timeLeft = 30;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 5000 && temp <= 7000)
+		else if(score >= 5000 && score <= 7000)
 		{
 			timeLeft = 40;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 7000 && temp <= 9000)
+		else if(score >= 7000 && score <= 9000)
 		{
 			timeLeft = 50;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 9000 && temp <= 12000)
+		else if(score >= 9000 && score <= 12000)
 		{
 			timeLeft = 60;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 12000 && temp <= 13000)
+		else if(score >= 12000 && score <= 13000)
 		{
 			timeLeft = 70;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 13000 && temp <= 15000)
+		else if(score >= 13000 && score <= 15000)
 		{
 			timeLeft= 80;
 			time=(int)timeLeft;
 		}
-		else if(temp>=15000 && temp<=17000)
+		else if(score>=15000 && score<=17000)
 		{
 			
 				// Reaching the 15000..17000 band also sets the goalkeeper level to 7 through
@@ -378,37 +378,37 @@ public class TimeAttackMode : MonoBehaviour
 
 		}
 	
-		else if(temp >= 17000 && temp <= 19000)
+		else if(score >= 17000 && score <= 19000)
 		{
 			timeLeft = 100;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 19000 && temp <= 21000)
+		else if(score >= 19000 && score <= 21000)
 		{
 			timeLeft = 110;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 21000 && temp <= 23000)
+		else if(score >= 21000 && score <= 23000)
 		{
 			timeLeft = 120;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 23000 && temp <= 25000)
+		else if(score >= 23000 && score <= 25000)
 		{
 			timeLeft = 130;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 25000)
+		else if(score >= 25000)
 		{
 			timeLeft=140;
 			time=(int)timeLeft;
 		}
-		else if(temp >= 22000 )
+		else if(score >= 22000 )
 		{
 			timeLeft = 150;
 			time=(int)timeLeft;
 		}
-		else  if(temp == 25000)
+		else  if(score == 25000)
 		{
 			timeLeft = 160;
 			time=(int)timeLeft;
