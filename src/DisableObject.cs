@@ -3,13 +3,13 @@ using UnityEngine.SceneManagement;
 
 public class DisableObject : MonoBehaviour
 {
-    GameObject s1;
+    GameObject hint;
     // Use this for initialization
     void Start()
     {
         // Looked up once in Start; m_disable before Start, or with no active p1 object, throws on
         // SetActive.
-        s1 = GameObject.FindGameObjectWithTag("p1");
+        hint = GameObject.FindGameObjectWithTag("p1");
     }
 
     // Update is called once per frame
@@ -46,6 +46,6 @@ public class DisableObject : MonoBehaviour
             OnlyTimeAttack.letdo = false;
         }
         // Runs in every scene, including ones not listed above.
-        s1.SetActive(false);
+        hint.SetActive(false);
     }
 }

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class MissedCount : MonoBehaviour {
 	public AudioClip clip_two;
-	public static AudioSource ss;
+	public static AudioSource source;
 
 	// Use this for initialization
 	void Start () {
-		ss = GetComponent<AudioSource>();
+		source = GetComponent<AudioSource>();
 	}
 	
 	// Update is called once per frame
@@ -18,11 +18,11 @@ public class MissedCount : MonoBehaviour {
 	}
 	/// <summary>
 	/// Plays the miss sound on every trigger entry through the object's AudioSource, which Start
-	/// assigns to ss.
+	/// assigns to source.
 	/// </summary>
 	private  void OnTriggerEnter(Collider other){
 		if(!Shoot.isgoal){
 		}
-		ss.PlayOneShot(clip_two);
+		source.PlayOneShot(clip_two);
 	}
 }

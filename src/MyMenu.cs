@@ -12,7 +12,7 @@ public class MyMenu : MonoBehaviour {
 	public static bool playad = true;
 	public static bool playbool;
 	public RectTransform Panel2;
-	GameObject s1, s2;
+	GameObject offIcon, onIcon;
 	/// <summary>
 	/// Static, so sound is forced on only the first time the menu starts in a process; later visits
 	/// keep the current state.
@@ -30,8 +30,8 @@ public class MyMenu : MonoBehaviour {
 		AudioListener.pause = true;
 		PlayerPrefs.SetInt("SoundOn",0);
 		PlayerPrefs.SetInt("SoundOff",1);
-		s2.SetActive(false);
-		s1.SetActive(true);
+		onIcon.SetActive(false);
+		offIcon.SetActive(true);
 	}
 
 
@@ -44,9 +44,9 @@ public class MyMenu : MonoBehaviour {
 		PlayerPrefs.SetInt("SoundOn",1);
 		PlayerPrefs.SetInt("SoundOff",0);
 
-		s2.SetActive(true);
+		onIcon.SetActive(true);
 
-		s1.SetActive(false);
+		offIcon.SetActive(false);
 	}
 
 
@@ -94,17 +94,17 @@ public class MyMenu : MonoBehaviour {
 		Application.OpenURL("https://twitter.com/ExampleStudio");
 	}
 	/// <summary>
-	/// s1 and s2 are looked up by tag here, so soundon/soundoff must not be called before Start.
+	/// The sound icons are looked up by tag here, so soundon/soundoff must not be called before Start.
 	/// </summary>
 	void Start () {
 		ADManager.ShowInterstitial();
 		StartCoroutine(ad());
-		s2 = GameObject.FindGameObjectWithTag("on");
-		s1 = GameObject.FindGameObjectWithTag("offf");
+		onIcon = GameObject.FindGameObjectWithTag("on");
+		offIcon = GameObject.FindGameObjectWithTag("offf");
 		if(i==1){
-			s1.SetActive(false);
+			offIcon.SetActive(false);
 			print ("s1 is false");
-			s2.SetActive(true);
+			onIcon.SetActive(true);
 			PlayerPrefs.SetInt("SoundOn",1);
 			PlayerPrefs.SetInt("SoundOff",0);
 			AudioListener.pause = false;

@@ -4,10 +4,10 @@ using UnityEngine;
 /// Finds the "gk" object at Start so m_disable can hide it later.
 /// </summary>
 public class activegoalkeepr : MonoBehaviour {
-	GameObject s2 ;
+	GameObject keeper ;
 	// Use this for initialization
 	void Start () {
-		s2=GameObject.FindGameObjectWithTag("gk");
+		keeper=GameObject.FindGameObjectWithTag("gk");
 	
 	}
 	
@@ -20,6 +20,6 @@ public class activegoalkeepr : MonoBehaviour {
 	/// </summary>
 	public void m_disable()
 	{
-		s2.SetActive(false);
+		keeper.SetActive(false);
 	}
 }
